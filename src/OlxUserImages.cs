@@ -1,0 +1,9 @@
+namespace Obsalin
+{
+    public class OlxUserImages
+    {
+        public OlxUserImages()
+        {
+        }
+    }
+}
