@@ -121,6 +121,8 @@ namespace Obsalin
                 }
 
                 i = 3;
+                // Convert every interval before storing anything, so that a bad one leaves the settings as they were.
+                foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -141,6 +143,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug((string.Format("[FrmVelnoNoSetting][btnOK_Click][line:{0}] {1}", i, ex.Message)), "");
+                // Keep the dialog open: the settings were not saved.
+                DialogResult = DialogResult.None;
             }
         }
 

@@ -148,7 +148,7 @@ public class SettingsDialogTests
     }
 
     [Fact]
-    public void OkWithAnEmptyIntervalReportsItAndKeepsWhatWasStoredBefore()
+    public void OkWithANonNumericIntervalReportsItKeepsTheDialogOpenAndStoresNoOtherField()
     {
         var cfg = new AppSettings { IntervalDetailMax = 9, FilterUrls = "spam.example" };
         var session = Session(cfg);
@@ -162,9 +162,11 @@ public class SettingsDialogTests
             {
                 Find<TextBox>(form, "Username").Text = "carol";
                 Find<ComboBox>(form, "PhoneFormat").SelectedIndex = 0;
-                Find<TextBox>(form, "IntervalDetailMax").Text = "";
+                Find<TextBox>(form, "IntervalListMin").Text = "3";
+                Find<TextBox>(form, "IntervalDetailMax").Text = "ten";
                 Find<TextBox>(form, "FilterUrls").Text = "other.example";
                 Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
         }
         finally
@@ -172,8 +174,9 @@ public class SettingsDialogTests
             Console.SetError(stderr);
         }
         Assert.StartsWith("[FrmVelnoNoSetting][btnOK_Click][line:3] ", error.ToString());
-        Assert.Equal("carol", cfg.Username);
+        Assert.Equal("", cfg.Username);
         Assert.Equal(Indonesia, cfg.PhoneFormat);
+        Assert.Equal(1, cfg.IntervalListMin);
         Assert.Equal(9, cfg.IntervalDetailMax);
         Assert.Equal("spam.example", cfg.FilterUrls);
         Assert.Equal(stamp, session.LastUpdate);
