@@ -192,7 +192,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = CT.IsSaveOnlyHasPhone;
 
             LblInterval.Text = CT.Interval;
-            LblIntervalList.Text = CT.GetDetail;
+            LblIntervalList.Text = CT.GetList;
             LblIntervalNextPage.Text = CT.NextPage;
             LblIntervalDetail.Text = CT.GetDetail;
 
