@@ -207,7 +207,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string Text = "obtain_phone_number";
+            string info = "obtain_phone_number";
 
             try
             {
@@ -218,7 +218,7 @@ namespace Obsalin
                 {
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string final = PhoneFormat.Text.GetBetween("+", "•");
+                        string countryCode = PhoneFormat.Text.GetBetween("+", "•");
 
                         if (!String.IsNullOrEmpty(FilterPhoneInitial.Text))
                         {
@@ -228,10 +228,10 @@ namespace Obsalin
                             for (int i = 0; i <= arrTexts.Length - 1; i++)
                             {
                                 string initial = arrTexts[i];
-                                strList.Add(final + initial + "\t(9001/9001)");
+                                strList.Add(countryCode + initial + "\t(9001/9001)");
                             }
 
-                            Text = string.Join("\r\n", strList);
+                            info = string.Join("\r\n", strList);
                         }
                     }
                 }
@@ -241,7 +241,7 @@ namespace Obsalin
                 App.Debug("Error: " + ex.Message, "");
             }
 
-            FilterPhoneInitialInfo.Text = Text + "\r\n\r\n" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "\r\n\r\n" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
     }
 }
