@@ -142,7 +142,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug((string.Format("[FrmVelnoNoSetting][btnOK_Click][line:{0}] {1}", i, ex.Message)), "");
+                App.Debug(string.Format("[FrmVelnoNoSetting][btnOK_Click][line:{0}] {1}", i, ex.Message), "");
                 // Keep the dialog open: the settings were not saved.
                 DialogResult = DialogResult.None;
             }
